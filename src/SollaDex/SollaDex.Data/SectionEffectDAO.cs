@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace SollaDex.Data
+{
+    public class SectionEffectDAO : BaseDAO
+    {
+        public List<SectionEffectEntity> SelectAll() => Select<SectionEffectEntity>(q => q);
+    }
+}
