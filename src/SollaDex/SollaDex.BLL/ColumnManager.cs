@@ -146,8 +146,7 @@ namespace SollaDex.BLL
             try
             {
                 ColumnTypeDAO columnTypeDAO = new ColumnTypeDAO();
-                List<ColumnTypeEntity> ctList = columnTypeDAO.SelectAll();
-                return ctList;
+                return columnTypeDAO.SelectAll();
             }
             catch (BaseException be)
             {
@@ -237,8 +236,7 @@ namespace SollaDex.BLL
             {
                 ContentDAO contentDAO = new ContentDAO();
                 //按账户查询字库
-                List<ContentEntity> contentEntityList=contentDAO.SelectCustomByOwnerAndType(columnTypeID, username);
-                return contentEntityList.ToList<ContentEntity>();
+                return contentDAO.SelectCustomByOwnerAndType(columnTypeID, username);
             }
             catch (BaseException be)
             {

@@ -151,8 +151,7 @@ namespace SollaDex.BLL
             try
             {
                 LabelSectionDAO lsDao = new LabelSectionDAO();
-                System.Data.DataSet ds = lsDao.GetDataSetByLabelId(labelID);
-                return ds.Tables[0];
+                return lsDao.GetDataSetByLabelId(labelID).Tables[0];
             }
             catch (BaseException be)
             {
